@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.WebControls;
-using Microsoft.SharePoint.WebPartPages;
 
 namespace SPMonster2010
 {

@@ -366,6 +366,7 @@ namespace SPMonster2010
             // ToolStripMenuItem2_1_2
             // 
             this.ToolStripMenuItem2_1_2.Checked = true;
+            this.ToolStripMenuItem2_1_2.CheckOnClick = true;
             this.ToolStripMenuItem2_1_2.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ToolStripMenuItem2_1_2.Name = "ToolStripMenuItem2_1_2";
             this.ToolStripMenuItem2_1_2.Size = new System.Drawing.Size(162, 22);

@@ -333,22 +333,7 @@ namespace SPMonster2010
 
         private void SPList_ChangeFieldValue_Click(object sender, EventArgs e)
         {
-            List<string> mylist = new List<string>();
-
-
-            foreach (DataGridViewRow MygdvRow in dataGridView_SPListItem.Rows)
-            {
-                // The checkbox cell holds a boxed bool or null, so it is compared through its
-                // string form "True".
-                if (MygdvRow.Cells["Column_Check_1"].Value != null && MygdvRow.Cells["Column_Check_1"].Value.ToString() == "True")
-                {
-                    // Each checked row needs an ID column in the grid, which comes from the list's
-                    // data table.
-                    mylist.Add(MygdvRow.Cells["ID"].Value.ToString());
-                }
-            }
-
-            string[] Myresult = mylist.ToArray();
+            string[] Myresult = this.GetCheckedItemIDs();
 
             if (Myresult.Length == 0)
             {
@@ -372,19 +357,79 @@ namespace SPMonster2010
             }
         }
 
+        // 체크된 아이템의 ID 목록 (필드값 변경, 복사하기에서 쓰임)
+        private string[] GetCheckedItemIDs()
+        {
+            List<string> mylist = new List<string>();
+
+
+            foreach (DataGridViewRow MygdvRow in dataGridView_SPListItem.Rows)
+            {
+                if (IsItemChecked(MygdvRow))
+                {
+                    // Each checked row needs an ID column in the grid, which comes from the list's
+                    // data table.
+                    mylist.Add(MygdvRow.Cells["ID"].Value.ToString());
+                }
+            }
+
+            return mylist.ToArray();
+        }
+
+        private static bool IsItemChecked(DataGridViewRow MygdvRow)
+        {
+            // The checkbox cell holds a boxed bool or null, so it is compared through its
+            // string form "True".
+            return MygdvRow.Cells["Column_Check_1"].Value != null && MygdvRow.Cells["Column_Check_1"].Value.ToString() == "True";
+        }
+
         private void SPList_CopyItem_Click(object sender, EventArgs e)
         {
+            string[] Myresult = this.GetCheckedItemIDs();
 
+            if (Myresult.Length == 0)
+            {
+                MessageBox.Show("선택된 아이템이 없습니다.");
+            }
+            else
+            {
+                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1], SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2], SPMtreeView.SelectedNode.Tag.ToString().Split('^')[3], Myresult);
+
+                //같은 리스트에 새 아이템을 만들고 편집 가능한 필드값을 복사
+                foreach (string myItemID in itemSet.ItemIDs)
+                {
+                    SPListItem srcItem = itemSet.list.GetItemById(int.Parse(myItemID));
+                    SPListItem newItem = itemSet.list.AddItem();
+                    foreach (SPField myField in itemSet.list.Fields)
+                    {
+                        if (SPMData.IsFieldEditableInSP2010(myField))
+                        {
+                            newItem[myField.InternalName] = srcItem[myField.InternalName];
+                        }
+                    }
+                    newItem.Update();
+                }
+
+                // As after a field change, the user reloads to see the copies.
+                dataGridView_SPListItem.DataSource = null;
+            }
         }
 
         private void SPList_selectAll_Click(object sender, EventArgs e)
         {
-
+            foreach (DataGridViewRow MygdvRow in dataGridView_SPListItem.Rows)
+            {
+                MygdvRow.Cells["Column_Check_1"].Value = true;
+            }
         }
 
         private void SPList_selectReverse_Click(object sender, EventArgs e)
         {
-
+            //체크되지 않은 행은 체크, 체크된 행은 해제
+            foreach (DataGridViewRow MygdvRow in dataGridView_SPListItem.Rows)
+            {
+                MygdvRow.Cells["Column_Check_1"].Value = !IsItemChecked(MygdvRow);
+            }
         }
     }
 }
