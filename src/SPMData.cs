@@ -34,7 +34,6 @@ namespace SPMonster2010
                 case SPFieldType.AllDayEvent:
                     return false;
                 default:
-                    if (spField.ReadOnlyField) return false;
                     break;
             }
 

@@ -16,6 +16,10 @@ namespace SPMonster2010
         /// </summary>
         SPFarm myfarm = SPFarm.Local;
 
+        // The list or library node last opened by a double-click: the item panel works on its list,
+        // whichever node is selected later.
+        TreeNode myListNode;
+
         public SPMForm()
         {
             InitializeComponent();
@@ -57,11 +61,13 @@ namespace SPMonster2010
             switch (myNodeTag)
             {
                 case "SPList":  //SPList 노드일 경우
+                    myListNode = SPMtreeView.SelectedNode;
                     tabControl_SPList.Visible = true;
                     tabControl_SPList.Dock = DockStyle.Fill;
                     break;
 
                 case "SPDocLib":  //SPDocLib 노드일 경우
+                    myListNode = SPMtreeView.SelectedNode;
                     tabControl_SPList.Visible = true;
                     tabControl_SPList.Dock = DockStyle.Fill;
 
@@ -142,6 +148,7 @@ namespace SPMonster2010
                         foreach (SPSite _Site in _wApp.Sites)
                         {
                             this.AddNewNode(_Site.Url, "SPSite^" + _Site.ID.ToString(), true);
+                            _Site.Dispose();
                         }
                         break;
 
@@ -152,6 +159,8 @@ namespace SPMonster2010
                         // Child tags carry the site ID and web ID forward, so deeper nodes can
                         // reopen the site and web without walking up the tree.
                         this.AddNewNode(mycurWeb4.Title, "SPWeb^" + myCurrenSite4.ID.ToString() + "^" + mycurWeb4.ID.ToString(), true);
+                        // Disposing the site also releases its RootWeb.
+                        myCurrenSite4.Dispose();
 
                         break;
 
@@ -163,6 +172,8 @@ namespace SPMonster2010
 
                         this.AddNewNode("Lists", "SPLists^" + myCurrenSite.ID.ToString() + "^" + myCurWeb.ID.ToString(), true);
                         this.AddNewNode("Sites", "SPWebs^" + myCurrenSite.ID.ToString() + "^" + myCurWeb.ID.ToString(), true);
+                        myCurWeb.Dispose();
+                        myCurrenSite.Dispose();
 
                         break;
 
@@ -199,6 +210,8 @@ namespace SPMonster2010
                                 }
                             }
                         }
+                        myCurWeb2.Dispose();
+                        myCurrenSite2.Dispose();
 
                         break;
 
@@ -208,7 +221,10 @@ namespace SPMonster2010
                         foreach (SPWeb myWeb in myCurWeb3.Webs)
                         {
                             this.AddNewNode(myWeb.Title, "SPWeb^" + myCurrenSite3.ID.ToString() + "^" + myWeb.ID.ToString(), true);
+                            myWeb.Dispose();
                         }
+                        myCurWeb3.Dispose();
+                        myCurrenSite3.Dispose();
 
                         break;
 
@@ -279,16 +295,16 @@ namespace SPMonster2010
         #endregion
         private void SPList_GetItem_Click(object sender, EventArgs e)
         {
-            // The selected node must be a list or library node whose tag has four parts.
-            SPSite curr_Site = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-            SPWeb curr_Web = curr_Site.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
-            SPList curr_Lists = curr_Web.Lists[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[3])];
+            // The opened list or library node's tag has four parts.
+            SPSite curr_Site = new SPSite(new Guid(myListNode.Tag.ToString().Split('^')[1]));
+            SPWeb curr_Web = curr_Site.AllWebs[new Guid(myListNode.Tag.ToString().Split('^')[2])];
+            SPList curr_Lists = curr_Web.Lists[new Guid(myListNode.Tag.ToString().Split('^')[3])];
 
             SPQuery curr_sq = new SPQuery();
 
             // If any query part is missing, the query stays empty and GetItems returns items
             // limited only by RowLimit.
-            if (comboBox_SPList_2.SelectedItem == null || comboBox_SPList_2.SelectedItem.ToString() == "" || comboBox_SPList_3.SelectedItem.ToString() == "" || textBox_SPList_1.Text == "")
+            if (comboBox_SPList_2.SelectedItem == null || comboBox_SPList_2.SelectedItem.ToString() == "" || comboBox_SPList_3.Text == "" || textBox_SPList_1.Text == "")
             {
                 //쿼리 정보가 누락되어 있을경우
                 curr_sq.Query = "";
@@ -302,9 +318,8 @@ namespace SPMonster2010
                 curr_sq.Query = "<Where><Eq><FieldRef Name='" + comboBox_SPList_2.SelectedItem.ToString() + "' /><Value Type='" + mycurr_SPList_ItemKIndType + "'>" + System.Security.SecurityElement.Escape(textBox_SPList_1.Text) + "</Value></Eq></Where>";
             }
 
-            // The cap is the chosen list entry (1000, 100 or 10). Typed text that is not in the
-            // list leaves SelectedItem null.
-            curr_sq.RowLimit = uint.Parse(comboBox_SPList_1.SelectedItem.ToString());
+            // The cap is the chosen list entry (1000, 100 or 10) or a number typed in.
+            curr_sq.RowLimit = uint.Parse(comboBox_SPList_1.Text);
 
             DataTable dt = curr_Lists.GetItems(curr_sq).GetDataTable();
 
@@ -329,6 +344,8 @@ namespace SPMonster2010
             {
                 this.dataGridView_SPListItem.DataSource = null;
             }
+            curr_Web.Dispose();
+            curr_Site.Dispose();
         }
 
         private void SPList_ChangeFieldValue_Click(object sender, EventArgs e)
@@ -342,9 +359,9 @@ namespace SPMonster2010
             else
             {
                 SPMData_ItemCollection itemSet;
-                // Site, web and list IDs are taken from the selected node's tag, so that node must
-                // still be the list the grid was loaded from.
-                itemSet = new SPMData_ItemCollection(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1], SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2], SPMtreeView.SelectedNode.Tag.ToString().Split('^')[3], Myresult);
+                // Site, web and list IDs are taken from the opened list node's tag, the list the
+                // grid was loaded from.
+                itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], Myresult);
                 Form_SPList_ChangeFieldValue ChgForm = new Form_SPList_ChangeFieldValue(itemSet, this.ToolStripMenuItem2_1_2.Checked);
                 ChgForm.StartPosition = FormStartPosition.CenterParent;
                 ChgForm.Owner = this;
@@ -393,7 +410,7 @@ namespace SPMonster2010
             }
             else
             {
-                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1], SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2], SPMtreeView.SelectedNode.Tag.ToString().Split('^')[3], Myresult);
+                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], Myresult);
 
                 //같은 리스트에 새 아이템을 만들고 편집 가능한 필드값을 복사
                 foreach (string myItemID in itemSet.ItemIDs)

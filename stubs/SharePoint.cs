@@ -57,7 +57,7 @@ namespace Microsoft.SharePoint
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class SPSite
+    public class SPSite : IDisposable
     {
         internal SPSite(XElement x)
         {
@@ -86,9 +86,12 @@ namespace Microsoft.SharePoint
         public string Url { get; private set; }
         public SPWeb RootWeb { get; private set; }
         public SPGuidCollection<SPWeb> AllWebs { get; private set; }
+
+        // The farm lives in memory, so there is nothing to release.
+        public void Dispose() { }
     }
 
-    public class SPWeb
+    public class SPWeb : IDisposable
     {
         internal SPWeb(XElement x, List<SPWeb> allWebs)
         {
@@ -103,6 +106,8 @@ namespace Microsoft.SharePoint
         public string Title { get; private set; }
         public SPGuidCollection<SPList> Lists { get; private set; }
         public IEnumerable<SPWeb> Webs { get; private set; }
+
+        public void Dispose() { }
     }
 
     public class SPList

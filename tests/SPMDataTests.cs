@@ -33,6 +33,10 @@ namespace SPMonster2010.Tests
             Assert.False(Editable("<Field InternalName='L' Type='Lookup' Reorderable='false' IsDependentLookup='true' LookupList='Docs' />"));
             Assert.False(Editable("<Field InternalName='L' Type='Lookup' Reorderable='false' IsDependentLookup='true' LookupList='{6d0e4c3a-2b1f-4e5a-9c7d-1f2e3a4b5c6d}' Hidden='true' />"));
 
+            // read-only user and count-related lookup fields stay editable
+            Assert.True(Editable("<Field InternalName='Author' Type='User' ReadOnlyField='true' Reorderable='false' />"));
+            Assert.True(Editable("<Field InternalName='L' Type='Lookup' ReadOnlyField='true' CountRelated='true' />"));
+
             // an external list takes only calculated and user fields
             Assert.False(Editable("<Field InternalName='Title' Type='Text' />", true));
             Assert.True(Editable("<Field InternalName='C' Type='Calculated' />", true));

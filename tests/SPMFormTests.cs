@@ -138,12 +138,20 @@ namespace SPMonster2010.Tests
             TreeNode node = OpenTaskList();
             Assert.True(Find<TabControl>("tabControl_SPList").Visible);
             Assert.Subset(new HashSet<string>(Column("ID")), new HashSet<string> { "1", "2", "3", "4", "5" });
+            // The panel keeps to the opened list when another node is selected.
+            Tree.SelectedNode = Tree.Nodes[0];
 
             // One Eq filter on a column the grid offers after a load.
             Find<ComboBox>("comboBox_SPList_2").SelectedItem = "Title";
             Find<TextBox>("textBox_SPList_1").Text = "패치 적용";
             GetItems();
             Assert.Equal(new[] { "3" }, Column("ID"));
+
+            // A blank operator leaves the filter out.
+            Find<ComboBox>("comboBox_SPList_2").SelectedItem = "Title";
+            Find<ComboBox>("comboBox_SPList_3").SelectedItem = null;
+            GetItems();
+            Assert.Contains("1", Column("ID"));
 
             // More items than the smallest limit: the grid shows 10.
             string[] tag = node.Tag.ToString().Split('^');
@@ -152,12 +160,16 @@ namespace SPMonster2010.Tests
             Find<ComboBox>("comboBox_SPList_1").SelectedItem = "10";
             GetItems();
             Assert.Equal(10, Grid.Rows.Count);
+            Find<ComboBox>("comboBox_SPList_1").Text = "12";
+            GetItems();
+            Assert.Equal(12, Grid.Rows.Count);
         }
 
         [Fact]
         public void ChangeFieldValue_SetsTheValueOnCheckedItems()
         {
             OpenTaskList();
+            Tree.SelectedNode = Tree.Nodes[0];
             Check("4", "5");
             WithChangeDialog(dialog =>
             {
@@ -217,6 +229,7 @@ namespace SPMonster2010.Tests
         {
             OpenTaskList();
             int before = Grid.Rows.Count;
+            Tree.SelectedNode = Tree.Nodes[0];
             Check("1", "2");
             Find<Button>("SPList_CopyItem").PerformClick();
             Assert.Null(Grid.DataSource);
