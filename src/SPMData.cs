@@ -62,9 +62,7 @@ namespace SPMonster2010
             // field is set.
             SPSite sps = new SPSite(new Guid(_siteID));
             SPWeb spw = sps.AllWebs[new Guid(_webID)];
-            SPList spl = spw.Lists[new Guid(_listID)];
-
-            this.list = spl;
+            this.list = spw.Lists[new Guid(_listID)];
             // The caller's array is stored by reference, so later changes to it show through here.
             this.ItemIDs = _itemIDs;
         }

@@ -28,9 +28,9 @@ namespace SPMonster2010
         {
             // The root node gets an empty tag and is filled at once, so it needs no placeholder.
             TreeNode node1 = this.AddNewNode("SharePoint Farm", this.SPMtreeView.Nodes, false);
-            TreeNode node1_1 = this.AddNewNode("SPWebServices", node1.Nodes, true);
-            TreeNode node1_2 = this.AddNewNode("SPServices", node1.Nodes, true);
-            TreeNode node1_3 = this.AddNewNode("Servers", node1.Nodes, true);
+            this.AddNewNode("SPWebServices", node1.Nodes, true);
+            this.AddNewNode("SPServices", node1.Nodes, true);
+            this.AddNewNode("Servers", node1.Nodes, true);
 
             // Tree event handlers are attached here rather than in the designer, so the tree
             // reacts only after the farm tree has been started.
@@ -96,7 +96,7 @@ namespace SPMonster2010
                         {
                             if (service is SPWebService)
                             {
-                                this.AddNewNode((service as SPWebService).TypeName,(service as SPWebService).Id.ToString(), true);
+                                this.AddNewNode(service.TypeName, service.Id.ToString(), true);
                             }
                         }
                         return;
@@ -106,15 +106,15 @@ namespace SPMonster2010
                         {
                             if (!(service is SPWebService))
                             {
-                                this.AddNewNode((service as SPService).TypeName, "", true);
+                                this.AddNewNode(service.TypeName, "", true);
                             }
                         }
                         return;
 
                     case "Servers":  //Servers 노드일 경우
-                        foreach (SPServer service in this.myfarm.Servers)
+                        foreach (SPServer server in this.myfarm.Servers)
                         {
-                            this.AddNewNode((service as SPServer).DisplayName, "", true);
+                            this.AddNewNode(server.DisplayName, "", true);
                         }
                         return;
 
@@ -140,8 +140,7 @@ namespace SPMonster2010
                     case "SPWebApp":   //SPWebApp 노드일 경우
                         // A web application node's parent is a web service node, whose tag is the
                         // service GUID used to find the service again.
-                        SPService sbe = this.myfarm.Services[new System.Guid(SPMtreeView.SelectedNode.Parent.Tag.ToString())];
-                        SPWebService wsv = (SPWebService)sbe;
+                        SPWebService wsv = (SPWebService)this.myfarm.Services[new System.Guid(SPMtreeView.SelectedNode.Parent.Tag.ToString())];
                         SPWebApplication _wApp = wsv.WebApplications[new System.Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1])];
 
                         foreach (SPSite _Site in _wApp.Sites)
@@ -357,10 +356,9 @@ namespace SPMonster2010
             }
             else
             {
-                SPMData_ItemCollection itemSet;
                 // Site, web and list IDs are taken from the opened list node's tag, the list the
                 // grid was loaded from.
-                itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], Myresult);
+                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], Myresult);
                 Form_SPList_ChangeFieldValue ChgForm = new Form_SPList_ChangeFieldValue(itemSet, this.ToolStripMenuItem2_1_2.Checked);
                 ChgForm.StartPosition = FormStartPosition.CenterParent;
                 ChgForm.Owner = this;
