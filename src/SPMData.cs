@@ -19,8 +19,8 @@ namespace SPMonster2010
             SPFieldLookup splookup = spField as SPFieldLookup;
             // The as-cast yields null for any non-lookup field, so both lookup flags are false for
             // every other type.
-            bool relatedListDeleteBehaviorSet = splookup != null && splookup.CountRelated;
-            bool dependentListDeleteBehaviorSet = splookup != null && splookup.IsDependentLookup && splookup.LookupList != "Docs";
+            bool isCountRelatedLookup = splookup != null && splookup.CountRelated;
+            bool isDependentLookup = splookup != null && splookup.IsDependentLookup && splookup.LookupList != "Docs";
 
             // Unsupported field type check:
             switch (spField.Type)
@@ -38,11 +38,11 @@ namespace SPMonster2010
 
             // A field that cannot be reordered is rejected unless one of these lookup, user or
             // external-list exceptions applies.
-            if (!spField.Reorderable && !relatedListDeleteBehaviorSet && !(spField.ReadOnlyField && spField.Type == SPFieldType.User) && !(dependentListDeleteBehaviorSet && !spField.Hidden) && !list.HasExternalDataSource) return false;
+            if (!spField.Reorderable && !isCountRelatedLookup && !(spField.ReadOnlyField && spField.Type == SPFieldType.User) && !(isDependentLookup && !spField.Hidden) && !list.HasExternalDataSource) return false;
 
             // Fields on lists with an external data source never pass here; only calculated or
             // user fields are then accepted.
-            if ((!spField.ReadOnlyField || relatedListDeleteBehaviorSet || dependentListDeleteBehaviorSet) && !list.HasExternalDataSource) return true;
+            if ((!spField.ReadOnlyField || isCountRelatedLookup || isDependentLookup) && !list.HasExternalDataSource) return true;
             if (spField.Type == SPFieldType.Calculated || spField.Type == SPFieldType.User) return true;
 
             return false;

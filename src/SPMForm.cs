@@ -152,32 +152,32 @@ namespace SPMonster2010
 
                     case "SPSite":   //SPSite 노드일 경우
                         // Opens the site collection by its ID taken from part 1 of the tag.
-                        SPSite myCurrenSite4 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-                        SPWeb mycurWeb4 = myCurrenSite4.RootWeb;
+                        SPSite myCurrentSite4 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
+                        SPWeb myCurWeb4 = myCurrentSite4.RootWeb;
                         // Child tags carry the site ID and web ID forward, so deeper nodes can
                         // reopen the site and web without walking up the tree.
-                        this.AddNewNode(mycurWeb4.Title, "SPWeb^" + myCurrenSite4.ID.ToString() + "^" + mycurWeb4.ID.ToString(), true);
+                        this.AddNewNode(myCurWeb4.Title, "SPWeb^" + myCurrentSite4.ID.ToString() + "^" + myCurWeb4.ID.ToString(), true);
                         // Disposing the site also releases its RootWeb.
-                        myCurrenSite4.Dispose();
+                        myCurrentSite4.Dispose();
 
                         break;
 
                     case "SPWeb":   //SPWeb 노드일 경우
 
 
-                        SPSite myCurrenSite = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-                        SPWeb myCurWeb = myCurrenSite.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
+                        SPSite myCurrentSite = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
+                        SPWeb myCurWeb = myCurrentSite.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
 
-                        this.AddNewNode("Lists", "SPLists^" + myCurrenSite.ID.ToString() + "^" + myCurWeb.ID.ToString(), true);
-                        this.AddNewNode("Sites", "SPWebs^" + myCurrenSite.ID.ToString() + "^" + myCurWeb.ID.ToString(), true);
+                        this.AddNewNode("Lists", "SPLists^" + myCurrentSite.ID.ToString() + "^" + myCurWeb.ID.ToString(), true);
+                        this.AddNewNode("Sites", "SPWebs^" + myCurrentSite.ID.ToString() + "^" + myCurWeb.ID.ToString(), true);
                         myCurWeb.Dispose();
-                        myCurrenSite.Dispose();
+                        myCurrentSite.Dispose();
 
                         break;
 
                     case "SPLists":
-                        SPSite myCurrenSite2 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-                        SPWeb myCurWeb2 = myCurrenSite2.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
+                        SPSite myCurrentSite2 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
+                        SPWeb myCurWeb2 = myCurrentSite2.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
                         foreach (SPList myList in myCurWeb2.Lists)
                         {
                             // Hidden and Checked become 0 or 1, so the product is nonzero only
@@ -199,42 +199,42 @@ namespace SPMonster2010
                                 {
                                     // Library and list nodes are leaves, so no placeholder is
                                     // added and they cannot be expanded.
-                                    this.AddNewNode(myList.Title, "SPDocLib^" + myCurrenSite2.ID.ToString() + "^" + myCurWeb2.ID.ToString() + "^" + myList.ID.ToString(), false);
+                                    this.AddNewNode(myList.Title, "SPDocLib^" + myCurrentSite2.ID.ToString() + "^" + myCurWeb2.ID.ToString() + "^" + myList.ID.ToString(), false);
 
                                 }
                                 else
                                 {
-                                    this.AddNewNode(myList.Title, "SPList^" + myCurrenSite2.ID.ToString() + "^" + myCurWeb2.ID.ToString() + "^" + myList.ID.ToString(), false);
+                                    this.AddNewNode(myList.Title, "SPList^" + myCurrentSite2.ID.ToString() + "^" + myCurWeb2.ID.ToString() + "^" + myList.ID.ToString(), false);
                                 }
                             }
                         }
                         myCurWeb2.Dispose();
-                        myCurrenSite2.Dispose();
+                        myCurrentSite2.Dispose();
 
                         break;
 
                     case "SPWebs":   //SPWebs 노드일 경우
-                        SPSite myCurrenSite3 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-                        SPWeb myCurWeb3 = myCurrenSite3.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
+                        SPSite myCurrentSite3 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
+                        SPWeb myCurWeb3 = myCurrentSite3.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
                         foreach (SPWeb myWeb in myCurWeb3.Webs)
                         {
-                            this.AddNewNode(myWeb.Title, "SPWeb^" + myCurrenSite3.ID.ToString() + "^" + myWeb.ID.ToString(), true);
+                            this.AddNewNode(myWeb.Title, "SPWeb^" + myCurrentSite3.ID.ToString() + "^" + myWeb.ID.ToString(), true);
                             myWeb.Dispose();
                         }
                         myCurWeb3.Dispose();
-                        myCurrenSite3.Dispose();
+                        myCurrentSite3.Dispose();
 
                         break;
 
                     case "SPDocLib":   //SPDocLib 노드일 경우
-                        SPSite myCurrenSite5 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-                        SPWeb myCurWeb5 = myCurrenSite5.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
+                        SPSite myCurrentSite5 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
+                        SPWeb myCurWeb5 = myCurrentSite5.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
                         SPList myCurList = myCurWeb5.Lists[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[3])];
                         break;
 
                     case "SPList":   //SPList 노드일 경우
-                        SPSite myCurrenSite6 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
-                        SPWeb myCurWeb6 = myCurrenSite6.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
+                        SPSite myCurrentSite6 = new SPSite(new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[1]));
+                        SPWeb myCurWeb6 = myCurrentSite6.AllWebs[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[2])];
                         SPList myCurList2 = myCurWeb6.Lists[new Guid(SPMtreeView.SelectedNode.Tag.ToString().Split('^')[3])];
                         break;
                     default:
@@ -296,7 +296,7 @@ namespace SPMonster2010
             // The opened list or library node's tag has four parts.
             SPSite curr_Site = new SPSite(new Guid(myListNode.Tag.ToString().Split('^')[1]));
             SPWeb curr_Web = curr_Site.AllWebs[new Guid(myListNode.Tag.ToString().Split('^')[2])];
-            SPList curr_Lists = curr_Web.Lists[new Guid(myListNode.Tag.ToString().Split('^')[3])];
+            SPList curr_List = curr_Web.Lists[new Guid(myListNode.Tag.ToString().Split('^')[3])];
 
             SPQuery curr_sq = new SPQuery();
 
@@ -311,15 +311,15 @@ namespace SPMonster2010
             {
                 // The Value Type attribute takes the field's SPFieldType name. The user's text is
                 // XML-escaped so characters like < or & do not break the CAML.
-                string mycurr_SPList_ItemKIndType = curr_Lists.Fields.GetFieldByInternalName(comboBox_SPList_2.SelectedItem.ToString()).Type.ToString();
+                string mycurr_SPList_FieldType = curr_List.Fields.GetFieldByInternalName(comboBox_SPList_2.SelectedItem.ToString()).Type.ToString();
                 // Only an Eq comparison is ever built, whatever operator the combo box shows.
-                curr_sq.Query = "<Where><Eq><FieldRef Name='" + comboBox_SPList_2.SelectedItem.ToString() + "' /><Value Type='" + mycurr_SPList_ItemKIndType + "'>" + System.Security.SecurityElement.Escape(textBox_SPList_1.Text) + "</Value></Eq></Where>";
+                curr_sq.Query = "<Where><Eq><FieldRef Name='" + comboBox_SPList_2.SelectedItem.ToString() + "' /><Value Type='" + mycurr_SPList_FieldType + "'>" + System.Security.SecurityElement.Escape(textBox_SPList_1.Text) + "</Value></Eq></Where>";
             }
 
             // The cap is the chosen list entry (1000, 100 or 10) or a number typed in.
             curr_sq.RowLimit = uint.Parse(comboBox_SPList_1.Text);
 
-            DataTable dt = curr_Lists.GetItems(curr_sq).GetDataTable();
+            DataTable dt = curr_List.GetItems(curr_sq).GetDataTable();
 
             if (dt != null)
             {
@@ -348,9 +348,9 @@ namespace SPMonster2010
 
         private void SPList_ChangeFieldValue_Click(object sender, EventArgs e)
         {
-            string[] Myresult = this.GetCheckedItemIDs();
+            string[] checkedItemIDs = this.GetCheckedItemIDs();
 
-            if (Myresult.Length == 0)
+            if (checkedItemIDs.Length == 0)
             {
                 MessageBox.Show("선택된 아이템이 없습니다.");
             }
@@ -358,7 +358,7 @@ namespace SPMonster2010
             {
                 // Site, web and list IDs are taken from the opened list node's tag, the list the
                 // grid was loaded from.
-                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], Myresult);
+                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], checkedItemIDs);
                 Form_SPList_ChangeFieldValue ChgForm = new Form_SPList_ChangeFieldValue(itemSet, this.ToolStripMenuItem2_1_2.Checked);
                 ChgForm.StartPosition = FormStartPosition.CenterParent;
                 ChgForm.Owner = this;
@@ -399,15 +399,15 @@ namespace SPMonster2010
 
         private void SPList_CopyItem_Click(object sender, EventArgs e)
         {
-            string[] Myresult = this.GetCheckedItemIDs();
+            string[] checkedItemIDs = this.GetCheckedItemIDs();
 
-            if (Myresult.Length == 0)
+            if (checkedItemIDs.Length == 0)
             {
                 MessageBox.Show("선택된 아이템이 없습니다.");
             }
             else
             {
-                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], Myresult);
+                SPMData_ItemCollection itemSet = new SPMData_ItemCollection(myListNode.Tag.ToString().Split('^')[1], myListNode.Tag.ToString().Split('^')[2], myListNode.Tag.ToString().Split('^')[3], checkedItemIDs);
 
                 //같은 리스트에 새 아이템을 만들고 편집 가능한 필드값을 복사
                 foreach (string myItemID in itemSet.ItemIDs)
