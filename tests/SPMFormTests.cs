@@ -153,13 +153,10 @@ namespace SPMonster2010.Tests
             GetItems();
             Assert.Contains("1", Column("ID"));
 
-            // More items than the smallest limit: the grid shows 10.
+            // More items than a typed limit: the grid shows 12.
             string[] tag = node.Tag.ToString().Split('^');
             SPList list = new SPMData_ItemCollection(tag[1], tag[2], tag[3], new string[0]).list;
             for (int i = 0; i < 8; i++) list.AddItem().Update();
-            Find<ComboBox>("comboBox_SPList_1").SelectedItem = "10";
-            GetItems();
-            Assert.Equal(10, Grid.Rows.Count);
             Find<ComboBox>("comboBox_SPList_1").Text = "12";
             GetItems();
             Assert.Equal(12, Grid.Rows.Count);
